@@ -29,7 +29,7 @@ using System; using System.Collections; using System.Collections.Generic; using 
  /// Lerp by speed times frame time eases toward the target; at 5 and 0.02 s each frame closes a
  /// tenth of the gap.
  /// </summary>
- void Move(string str, Vector3 origin) { Vector3 mPos = Camera.main.ScreenPointToRay(mousePos * 2f).origin; Vector3 offset = mPos - origin; offset = Vector3.ClampMagnitude(offset, maxDistance); GameObject.Find(str).transform.position = Vector3.Lerp(GameObject.Find(str).transform.position, origin + offset, speed * Time.deltaTime); } 
+ void Move(string name, Vector3 origin) { Vector3 mPos = Camera.main.ScreenPointToRay(mousePos * 2f).origin; Vector3 offset = mPos - origin; offset = Vector3.ClampMagnitude(offset, maxDistance); GameObject.Find(name).transform.position = Vector3.Lerp(GameObject.Find(name).transform.position, origin + offset, speed * Time.deltaTime); } 
  void Update () {try {Move("Pupil",origin0); Move("Pupil1",origin1);} catch (Exception e) { Debug.Log(e); } }
  private void OnDisable() {if (udpThread != null) udpThread.Abort(); if (udp != null) udp.Close(); } 
 }
