@@ -10,6 +10,6 @@ public static class Scene {
   all[4].AddComponent<AudioSource>().clip = new AudioClip(d, BitConverter.ToInt16(w, 22), BitConverter.ToInt32(w, 24)); all[4].AddComponent<Sound>();
   Input.mousePosition = new Vector3(float.Parse(args[1]), float.Parse(args[2]), 0);
   foreach (GameObject o in all) o.SendMessage("Start");
-  for (int f = args.Length > 3 ? int.Parse(args[3]) : 100; f > 0; f--) { Time.deltaTime = 0.02f; Time.time += 0.02f; foreach (GameObject o in all) o.SendMessage("Update"); Thread.Sleep(20); }
+  for (int f = args.Length > 3 ? int.Parse(args[3]) : 100; f > 0; f--) { Time.deltaTime = 0.02f; Time.time += Time.deltaTime; foreach (GameObject o in all) o.SendMessage("Update"); Thread.Sleep(20); }
   foreach (GameObject o in all) { o.SendMessage("OnDisable"); Debug.Log($"{o.name} {o.transform.position} {o.transform.localScale}"); } }
 }
