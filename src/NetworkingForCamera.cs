@@ -7,10 +7,10 @@ using System; using System.Collections; using System.Collections.Generic; using 
  void Start(){ udpThread = new Thread(Recv); udpThread.IsBackground= true; udpThread.Start();
  origin0 = GameObject.Find("Pupil").transform.position; origin1 = GameObject.Find("Pupil1").transform.position;
   // Starts from the local mouse until the first packet arrives.
-  mousePos = Input.mousePosition;
+  lock (this) mousePos = Input.mousePosition;
  } 
  /// <summary>
- /// Runs on a background thread, so mousePos is written here and read by Update without locking.
+ /// Runs on a background thread, so mousePos is written here and read by Update under a lock.
  /// </summary>
  void Recv(){ udp = new UdpClient(8081); 
  while (true) { try { IPEndPoint ipEP = new IPEndPoint(IPAddress.Any, 0); byte[] bytes = udp.Receive(ref ipEP); 
@@ -20,7 +20,7 @@ using System; using System.Collections; using System.Collections.Generic; using 
  // keeps its last value.
  float x = float.Parse(rcvArr[0]); 
  float y = float.Parse(rcvArr[1]);
-  mousePos = new Vector3(x, y, 0); } catch (Exception e) { Debug.Log(e);
+  lock (this) mousePos = new Vector3(x, y, 0); } catch (Exception e) { Debug.Log(e);
    }
     } 
  } 
@@ -30,6 +30,6 @@ using System; using System.Collections; using System.Collections.Generic; using 
  /// tenth of the gap.
  /// </summary>
  void Move(string name, Vector3 origin) { Vector3 mPos = Camera.main.ScreenPointToRay(mousePos * 2f).origin; Vector3 offset = mPos - origin; offset = Vector3.ClampMagnitude(offset, maxDistance); GameObject.Find(name).transform.position = Vector3.Lerp(GameObject.Find(name).transform.position, origin + offset, speed * Time.deltaTime); } 
- void Update () {try {Move("Pupil",origin0); Move("Pupil1",origin1);} catch (Exception e) { Debug.Log(e); } }
+ void Update () {try {lock (this) {Move("Pupil",origin0); Move("Pupil1",origin1);}} catch (Exception e) { Debug.Log(e); } }
  private void OnDisable() {if (udpThread != null) udpThread.Abort(); if (udp != null) udp.Close(); } 
 }
